@@ -13,6 +13,7 @@ namespace showpolygon
     {
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         protected System.Web.UI.ScriptManager Map1_Script;
+        protected ThinkGeo.MapSuite.WebEdition.Map mapMain;
 
         /// <summary>
         /// On postback the map control keeps its configured state, so setup runs only on first
