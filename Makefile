@@ -6,5 +6,5 @@ run:
 
 check:
 	$(MAKE) run > /dev/null 2>&1 &
-	curl -s --retry 30 --retry-connrefused localhost:8080/Default.aspx | grep -q 'BOX(105.84 21.01,105.86 21.04) VNLayer: GiaoThong'
+	curl -s --retry 30 --retry-connrefused localhost:8080/Default.aspx | grep -q 'DecimalDegree BOX(105.84 21.01,105.86 21.04) VNLayer: GiaoThong'
 	@echo '1 passed, 0 failed'

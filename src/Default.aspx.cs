@@ -13,7 +13,7 @@ namespace showpolygon
     {
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         protected System.Web.UI.ScriptManager Map1_Script;
-        protected ThinkGeo.MapSuite.WebEdition.Map mapMain;
+        protected Map mapMain;
 
         /// <summary>
         /// On postback the map control keeps its configured state, so setup runs only on first
@@ -23,7 +23,7 @@ namespace showpolygon
         {
             if (!Page.IsPostBack)
             {
-                mapMain.MapUnit = GeographyUnit.Meter;
+                mapMain.MapUnit = GeographyUnit.DecimalDegree;
                 mapMain.MapBackground.BackgroundBrush = new GeoSolidBrush(GeoColor.FromHtml("#F3F3EB"));
 
                 mapMain.MapTools.AnimationPanMapTool.Enabled = true;

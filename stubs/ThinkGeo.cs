@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 
 namespace ThinkGeo.MapSuite.Core
 {
-    public enum GeographyUnit { Meter }
+    public enum GeographyUnit { DecimalDegree }
     public enum LabelDuplicateRule { UnrestrictedDuplicateLabels }
     public enum ApplyUntilZoomLevel { Level20 }
     public class GeoColor { public static GeoColor FromHtml(string html) { return new GeoColor(); } }
@@ -73,7 +73,7 @@ namespace ThinkGeo.MapSuite.WebEdition
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            writer.Write(CurrentExtent);
+            writer.Write(MapUnit + " " + CurrentExtent);
             foreach (LayerOverlay overlay in CustomOverlays)
             {
                 writer.Write(" " + overlay.Name + ": " + string.Join(", ", overlay.Layers.Keys));
